@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Gbjl.Web.Components.Gbjl.GbjlRealTimePointCountWidget;
+
+/// <summary>
+/// Empty; the view receives no server data.
+/// </summary>
+public class GbjlRealTimePointCountWidgetViewModel
+{
+}
