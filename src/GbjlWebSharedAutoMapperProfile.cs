@@ -1,11 +1,6 @@
 using Zalvotia.Ics.Gbjl.Infos.Dtos;
 using AutoMapper;
 using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlMember.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlMemberType.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlNationality.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPoint.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPointType.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlUnit.ViewModels;
 
 namespace Zalvotia.Ics.Gbjl.Web;
 

@@ -3,9 +3,6 @@ using Zalvotia.Ics.Gbjl.Infos;
 using Zalvotia.Ics.Gbjl.Infos.Dtos;
 using System.Threading.Tasks;
 using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlMember.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPoint.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPointType.ViewModels;
-using Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlUnit.ViewModels;
 using Microsoft.AspNetCore.Mvc;
 
 namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.HomePoint;

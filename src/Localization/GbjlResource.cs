@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Gbjl.Localization;
+
+public class GbjlResource
+{
+}
