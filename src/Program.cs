@@ -22,4 +22,5 @@ app.UseStaticFiles(new StaticFileOptions
 app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(Path.Combine(root, "node_modules/@microsoft/signalr/dist/browser")), RequestPath = "/libs/signalr/browser" });
 app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(Path.GetFullPath(Path.Combine(root, "../stubs"))), RequestPath = "/stubs" });
 app.MapRazorPages();
+app.MapHub<GbjlHub>("/signalr-hubs/gbjl");
 app.Run();
