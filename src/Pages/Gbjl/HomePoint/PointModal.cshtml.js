@@ -1,0 +1,4 @@
+var gbjlModals = window.gbjlModals || {};
+gbjlModals.GbjlPoint = function (pointId) {
+    AMapHelper.openModal('/Gbjl/HomePoint/PointModal?PointId=' + (pointId || ''));
+};
