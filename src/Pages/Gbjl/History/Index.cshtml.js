@@ -1,6 +1,6 @@
 (function () {
     var map = AMapHelper.createMap('HistoryMap');
-    var connection = new signalR.HubConnectionBuilder().withUrl('/signalr-hubs/gbjl').build();
+    var connection = AMapHelper.hubConnection();
     var started = connection.start();
     document.getElementById('HistoryFilter').onsubmit = async function (e) {
         e.preventDefault();

@@ -20,9 +20,12 @@ var AMapHelper = {
         map.remove(map.markers[key]);
         delete map.markers[key];
     },
+    hubConnection: function () {
+        return new signalR.HubConnectionBuilder().withUrl('/signalr-hubs/gbjl').build();
+    },
     // Calls onLocation with each member's latest location, then with each one reported later.
     connect: async function (onLocation) {
-        var connection = new signalR.HubConnectionBuilder().withUrl('/signalr-hubs/gbjl').build();
+        var connection = AMapHelper.hubConnection();
         connection.on('ReceiveLocation', onLocation);
         await connection.start();
         (await connection.invoke('GetLatest')).forEach(onLocation);
